@@ -1,0 +1,480 @@
+namespace Interop.UiControllerSystem
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Runtime.CompilerServices;
+    using System.Threading;
+
+    internal sealed partial class _IUiFileFolderBrowserEvents_EventProvider : _IUiFileFolderBrowserEvents_Event, IDisposable
+    {
+        private WeakReference m_wkConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+        private IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            IConnectionPoint point = null;
+            Guid gUID = new Guid(new byte[] { 0xcf, 4 , 0x9b, 0x33, 0x6d, 0x4b, 0x9c, 0x4c, 0x8f, 7, 0xec, 0x8e, 0x15, 0x99, 0x92, 0xf6 });
+            ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref gUID, out point);
+            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+
+        public void add_ListSelChange(_IUiFileFolderBrowserEvents_ListSelChangeEventHandler A_1)
+        {
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            int num;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                helper = new _IUiFileFolderBrowserEvents_SinkHelper();
+                num = 0;
+                this.m_ConnectionPoint.Advise(helper, out num);
+                helper.m_dwCookie = num;
+                helper.m_ListSelChangeDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void remove_ListSelChange(_IUiFileFolderBrowserEvents_ListSelChangeEventHandler A_1)
+        {
+            int num;
+            int num2;
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    num = this.m_aEventSinkHelpers.Count;
+                    num2 = 0;
+                    if (0 < num)
+                    {
+                        do
+                        {
+                            helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            if ((helper.m_ListSelChangeDelegate != null) && helper.m_ListSelChangeDelegate.Equals(A_1))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (num > 1)
+                                {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            num2++;
+                        }
+                        while (num2 < num);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void add_ListDblClick(_IUiFileFolderBrowserEvents_ListDblClickEventHandler A_1)
+        {
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            int num;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                helper = new _IUiFileFolderBrowserEvents_SinkHelper();
+                num = 0;
+                this.m_ConnectionPoint.Advise(helper, out num);
+                helper.m_dwCookie = num;
+                helper.m_ListDblClickDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void remove_ListDblClick(_IUiFileFolderBrowserEvents_ListDblClickEventHandler A_1)
+        {
+            int num;
+            int num2;
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    num = this.m_aEventSinkHelpers.Count;
+                    num2 = 0;
+                    if (0 < num)
+                    {
+                        do
+                        {
+                            helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            if ((helper.m_ListDblClickDelegate != null) && helper.m_ListDblClickDelegate.Equals(A_1))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (num > 1)
+                                {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            num2++;
+                        }
+                        while (num2 < num);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void add_ListKeyDown(_IUiFileFolderBrowserEvents_ListKeyDownEventHandler A_1)
+        {
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            int num;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                helper = new _IUiFileFolderBrowserEvents_SinkHelper();
+                num = 0;
+                this.m_ConnectionPoint.Advise(helper, out num);
+                helper.m_dwCookie = num;
+                helper.m_ListKeyDownDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void remove_ListKeyDown(_IUiFileFolderBrowserEvents_ListKeyDownEventHandler A_1)
+        {
+            int num;
+            int num2;
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    num = this.m_aEventSinkHelpers.Count;
+                    num2 = 0;
+                    if (0 < num)
+                    {
+                        do
+                        {
+                            helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            if ((helper.m_ListKeyDownDelegate != null) && helper.m_ListKeyDownDelegate.Equals(A_1))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (num > 1)
+                                {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            num2++;
+                        }
+                        while (num2 < num);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void add_ListSetFocus(_IUiFileFolderBrowserEvents_ListSetFocusEventHandler A_1)
+        {
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            int num;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                helper = new _IUiFileFolderBrowserEvents_SinkHelper();
+                num = 0;
+                this.m_ConnectionPoint.Advise(helper, out num);
+                helper.m_dwCookie = num;
+                helper.m_ListSetFocusDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void remove_ListSetFocus(_IUiFileFolderBrowserEvents_ListSetFocusEventHandler A_1)
+        {
+            int num;
+            int num2;
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    num = this.m_aEventSinkHelpers.Count;
+                    num2 = 0;
+                    if (0 < num)
+                    {
+                        do
+                        {
+                            helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            if ((helper.m_ListSetFocusDelegate != null) && helper.m_ListSetFocusDelegate.Equals(A_1))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (num > 1)
+                                {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            num2++;
+                        }
+                        while (num2 < num);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void add_ComboSetFocus(_IUiFileFolderBrowserEvents_ComboSetFocusEventHandler A_1)
+        {
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            int num;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                helper = new _IUiFileFolderBrowserEvents_SinkHelper();
+                num = 0;
+                this.m_ConnectionPoint.Advise(helper, out num);
+                helper.m_dwCookie = num;
+                helper.m_ComboSetFocusDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void remove_ComboSetFocus(_IUiFileFolderBrowserEvents_ComboSetFocusEventHandler A_1)
+        {
+            int num;
+            int num2;
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    num = this.m_aEventSinkHelpers.Count;
+                    num2 = 0;
+                    if (0 < num)
+                    {
+                        do
+                        {
+                            helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            if ((helper.m_ComboSetFocusDelegate != null) && helper.m_ComboSetFocusDelegate.Equals(A_1))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (num > 1)
+                                {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            num2++;
+                        }
+                        while (num2 < num);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void add_BrowseSetFocus(_IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler A_1)
+        {
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            int num;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                helper = new _IUiFileFolderBrowserEvents_SinkHelper();
+                num = 0;
+                this.m_ConnectionPoint.Advise(helper, out num);
+                helper.m_dwCookie = num;
+                helper.m_BrowseSetFocusDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public void remove_BrowseSetFocus(_IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler A_1)
+        {
+            int num;
+            int num2;
+            _IUiFileFolderBrowserEvents_SinkHelper helper;
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    num = this.m_aEventSinkHelpers.Count;
+                    num2 = 0;
+                    if (0 < num)
+                    {
+                        do
+                        {
+                            helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            if ((helper.m_BrowseSetFocusDelegate != null) && helper.m_BrowseSetFocusDelegate.Equals(A_1))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (num > 1)
+                                {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            num2++;
+                        }
+                        while (num2 < num);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public _IUiFileFolderBrowserEvents_EventProvider(object A_1)
+        {
+            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) A_1, false);
+        }
+
+        public void Dispose()
+        {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+}
