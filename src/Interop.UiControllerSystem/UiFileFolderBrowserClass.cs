@@ -18,5 +18,12 @@ namespace Interop.UiControllerSystem
         public virtual extern int GetCount();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
         public virtual extern void SetFocusToPathCombo();
+
+        public virtual extern event _IUiFileFolderBrowserEvents_ListSelChangeEventHandler ListSelChange;
+        public virtual extern event _IUiFileFolderBrowserEvents_ListDblClickEventHandler ListDblClick;
+        public virtual extern event _IUiFileFolderBrowserEvents_ListKeyDownEventHandler ListKeyDown;
+        public virtual extern event _IUiFileFolderBrowserEvents_ListSetFocusEventHandler ListSetFocus;
+        public virtual extern event _IUiFileFolderBrowserEvents_ComboSetFocusEventHandler ComboSetFocus;
+        public virtual extern event _IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler BrowseSetFocus;
     }
 }
