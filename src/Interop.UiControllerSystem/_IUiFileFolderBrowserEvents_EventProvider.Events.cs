@@ -42,7 +42,12 @@ namespace Interop.UiControllerSystem
             remove { this.remove_BrowseSetFocus(value); }
         }
 
-        public void Finalize()
+        ~_IUiFileFolderBrowserEvents_EventProvider()
+        {
+            this.ReleaseConnectionPoint();
+        }
+
+        private void ReleaseConnectionPoint()
         {
             int num;
             int num2;

@@ -473,7 +473,7 @@ namespace Interop.UiControllerSystem
 
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseConnectionPoint();
             GC.SuppressFinalize(this);
         }
     }

@@ -3,6 +3,7 @@ namespace Interop.UiControllerSystem.Tests
     using System;
     using System.Collections.Generic;
     using System.Reflection;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Interop.UiControllerSystem.Stubs;
     using Xunit;
@@ -39,6 +40,12 @@ namespace Interop.UiControllerSystem.Tests
             this.control.Raise(sink => sink.ListSetFocus());
             this.control.Raise(sink => sink.ComboSetFocus());
             this.control.Raise(sink => sink.BrowseSetFocus());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AddEachHandlerToAProviderLeftBehind()
+        {
+            this.AddEachHandler(this.CreateProvider());
         }
 
         private void RemovedHandler()
@@ -105,6 +112,18 @@ namespace Interop.UiControllerSystem.Tests
             this.AddEachHandler(browser);
 
             ((IDisposable) browser).Dispose();
+            this.RaiseEachEvent();
+
+            Assert.Empty(this.calls);
+        }
+
+        [Fact]
+        public void CollectingTheProviderUnadvisesEverySink()
+        {
+            this.AddEachHandlerToAProviderLeftBehind();
+
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             this.RaiseEachEvent();
 
             Assert.Empty(this.calls);
