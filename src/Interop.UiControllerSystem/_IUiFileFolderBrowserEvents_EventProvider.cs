@@ -15,10 +15,8 @@ namespace Interop.UiControllerSystem
 
         private void Init()
         {
-            IConnectionPoint point = null;
-            Guid gUID = new Guid(new byte[] { 0xcf, 4 , 0x9b, 0x33, 0x6d, 0x4b, 0x9c, 0x4c, 0x8f, 7, 0xec, 0x8e, 0x15, 0x99, 0x92, 0xf6 });
-            ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref gUID, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            Guid eventInterfaceId = typeof(_IUiFileFolderBrowserEvents).GUID;
+            ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
