@@ -20,7 +20,7 @@ namespace Interop.UiControllerSystem
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_ListSelChange(_IUiFileFolderBrowserEvents_ListSelChangeEventHandler A_1)
+        public void add_ListSelChange(_IUiFileFolderBrowserEvents_ListSelChangeEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
             int num;
@@ -36,7 +36,7 @@ namespace Interop.UiControllerSystem
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ListSelChangeDelegate = A_1;
+                helper.m_ListSelChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -48,7 +48,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void remove_ListSelChange(_IUiFileFolderBrowserEvents_ListSelChangeEventHandler A_1)
+        public void remove_ListSelChange(_IUiFileFolderBrowserEvents_ListSelChangeEventHandler handler)
         {
             int num;
             int num2;
@@ -66,7 +66,7 @@ namespace Interop.UiControllerSystem
                         do
                         {
                             helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_ListSelChangeDelegate != null) && helper.m_ListSelChangeDelegate.Equals(A_1))
+                            if ((helper.m_ListSelChangeDelegate != null) && helper.m_ListSelChangeDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -94,7 +94,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void add_ListDblClick(_IUiFileFolderBrowserEvents_ListDblClickEventHandler A_1)
+        public void add_ListDblClick(_IUiFileFolderBrowserEvents_ListDblClickEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
             int num;
@@ -110,7 +110,7 @@ namespace Interop.UiControllerSystem
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ListDblClickDelegate = A_1;
+                helper.m_ListDblClickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -122,7 +122,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void remove_ListDblClick(_IUiFileFolderBrowserEvents_ListDblClickEventHandler A_1)
+        public void remove_ListDblClick(_IUiFileFolderBrowserEvents_ListDblClickEventHandler handler)
         {
             int num;
             int num2;
@@ -140,7 +140,7 @@ namespace Interop.UiControllerSystem
                         do
                         {
                             helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_ListDblClickDelegate != null) && helper.m_ListDblClickDelegate.Equals(A_1))
+                            if ((helper.m_ListDblClickDelegate != null) && helper.m_ListDblClickDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -168,7 +168,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void add_ListKeyDown(_IUiFileFolderBrowserEvents_ListKeyDownEventHandler A_1)
+        public void add_ListKeyDown(_IUiFileFolderBrowserEvents_ListKeyDownEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
             int num;
@@ -184,7 +184,7 @@ namespace Interop.UiControllerSystem
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ListKeyDownDelegate = A_1;
+                helper.m_ListKeyDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -196,7 +196,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void remove_ListKeyDown(_IUiFileFolderBrowserEvents_ListKeyDownEventHandler A_1)
+        public void remove_ListKeyDown(_IUiFileFolderBrowserEvents_ListKeyDownEventHandler handler)
         {
             int num;
             int num2;
@@ -214,7 +214,7 @@ namespace Interop.UiControllerSystem
                         do
                         {
                             helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_ListKeyDownDelegate != null) && helper.m_ListKeyDownDelegate.Equals(A_1))
+                            if ((helper.m_ListKeyDownDelegate != null) && helper.m_ListKeyDownDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -242,7 +242,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void add_ListSetFocus(_IUiFileFolderBrowserEvents_ListSetFocusEventHandler A_1)
+        public void add_ListSetFocus(_IUiFileFolderBrowserEvents_ListSetFocusEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
             int num;
@@ -258,7 +258,7 @@ namespace Interop.UiControllerSystem
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ListSetFocusDelegate = A_1;
+                helper.m_ListSetFocusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -270,7 +270,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void remove_ListSetFocus(_IUiFileFolderBrowserEvents_ListSetFocusEventHandler A_1)
+        public void remove_ListSetFocus(_IUiFileFolderBrowserEvents_ListSetFocusEventHandler handler)
         {
             int num;
             int num2;
@@ -288,7 +288,7 @@ namespace Interop.UiControllerSystem
                         do
                         {
                             helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_ListSetFocusDelegate != null) && helper.m_ListSetFocusDelegate.Equals(A_1))
+                            if ((helper.m_ListSetFocusDelegate != null) && helper.m_ListSetFocusDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -316,7 +316,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void add_ComboSetFocus(_IUiFileFolderBrowserEvents_ComboSetFocusEventHandler A_1)
+        public void add_ComboSetFocus(_IUiFileFolderBrowserEvents_ComboSetFocusEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
             int num;
@@ -332,7 +332,7 @@ namespace Interop.UiControllerSystem
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ComboSetFocusDelegate = A_1;
+                helper.m_ComboSetFocusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -344,7 +344,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void remove_ComboSetFocus(_IUiFileFolderBrowserEvents_ComboSetFocusEventHandler A_1)
+        public void remove_ComboSetFocus(_IUiFileFolderBrowserEvents_ComboSetFocusEventHandler handler)
         {
             int num;
             int num2;
@@ -362,7 +362,7 @@ namespace Interop.UiControllerSystem
                         do
                         {
                             helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_ComboSetFocusDelegate != null) && helper.m_ComboSetFocusDelegate.Equals(A_1))
+                            if ((helper.m_ComboSetFocusDelegate != null) && helper.m_ComboSetFocusDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -390,7 +390,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void add_BrowseSetFocus(_IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler A_1)
+        public void add_BrowseSetFocus(_IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
             int num;
@@ -406,7 +406,7 @@ namespace Interop.UiControllerSystem
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BrowseSetFocusDelegate = A_1;
+                helper.m_BrowseSetFocusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -418,7 +418,7 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void remove_BrowseSetFocus(_IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler A_1)
+        public void remove_BrowseSetFocus(_IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler handler)
         {
             int num;
             int num2;
@@ -436,7 +436,7 @@ namespace Interop.UiControllerSystem
                         do
                         {
                             helper = (_IUiFileFolderBrowserEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_BrowseSetFocusDelegate != null) && helper.m_BrowseSetFocusDelegate.Equals(A_1))
+                            if ((helper.m_BrowseSetFocusDelegate != null) && helper.m_BrowseSetFocusDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -464,9 +464,9 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public _IUiFileFolderBrowserEvents_EventProvider(object A_1)
+        public _IUiFileFolderBrowserEvents_EventProvider(object connectionPointContainer)
         {
-            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) A_1, false);
+            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) connectionPointContainer, false);
         }
 
         public void Dispose()

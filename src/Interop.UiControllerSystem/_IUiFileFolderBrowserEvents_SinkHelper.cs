@@ -30,11 +30,11 @@ namespace Interop.UiControllerSystem
             }
         }
 
-        public void ListKeyDown(int A_1)
+        public void ListKeyDown(int key)
         {
             if (this.m_ListKeyDownDelegate != null)
             {
-                this.m_ListKeyDownDelegate(A_1);
+                this.m_ListKeyDownDelegate(key);
             }
         }
 
