@@ -23,7 +23,6 @@ namespace Interop.UiControllerSystem
         public void add_ListSelChange(_IUiFileFolderBrowserEvents_ListSelChangeEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
-            int num;
             bool lockTaken = false;
             try
             {
@@ -33,9 +32,7 @@ namespace Interop.UiControllerSystem
                     this.Init();
                 }
                 helper = new _IUiFileFolderBrowserEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ListSelChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -97,7 +94,6 @@ namespace Interop.UiControllerSystem
         public void add_ListDblClick(_IUiFileFolderBrowserEvents_ListDblClickEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
-            int num;
             bool lockTaken = false;
             try
             {
@@ -107,9 +103,7 @@ namespace Interop.UiControllerSystem
                     this.Init();
                 }
                 helper = new _IUiFileFolderBrowserEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ListDblClickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -171,7 +165,6 @@ namespace Interop.UiControllerSystem
         public void add_ListKeyDown(_IUiFileFolderBrowserEvents_ListKeyDownEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
-            int num;
             bool lockTaken = false;
             try
             {
@@ -181,9 +174,7 @@ namespace Interop.UiControllerSystem
                     this.Init();
                 }
                 helper = new _IUiFileFolderBrowserEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ListKeyDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -245,7 +236,6 @@ namespace Interop.UiControllerSystem
         public void add_ListSetFocus(_IUiFileFolderBrowserEvents_ListSetFocusEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
-            int num;
             bool lockTaken = false;
             try
             {
@@ -255,9 +245,7 @@ namespace Interop.UiControllerSystem
                     this.Init();
                 }
                 helper = new _IUiFileFolderBrowserEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ListSetFocusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -319,7 +307,6 @@ namespace Interop.UiControllerSystem
         public void add_ComboSetFocus(_IUiFileFolderBrowserEvents_ComboSetFocusEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
-            int num;
             bool lockTaken = false;
             try
             {
@@ -329,9 +316,7 @@ namespace Interop.UiControllerSystem
                     this.Init();
                 }
                 helper = new _IUiFileFolderBrowserEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ComboSetFocusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -393,7 +378,6 @@ namespace Interop.UiControllerSystem
         public void add_BrowseSetFocus(_IUiFileFolderBrowserEvents_BrowseSetFocusEventHandler handler)
         {
             _IUiFileFolderBrowserEvents_SinkHelper helper;
-            int num;
             bool lockTaken = false;
             try
             {
@@ -403,9 +387,7 @@ namespace Interop.UiControllerSystem
                     this.Init();
                 }
                 helper = new _IUiFileFolderBrowserEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_BrowseSetFocusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
